@@ -68,12 +68,12 @@ public class GUIManager : MonoBehaviour {
 			by = Screen.height / bheight;
 		}
 		else{
-			// Quadratic_Width is the fallback: the position uses the width ratio on both axes, and
-			// the texture uses the height ratio across and the width ratio down.
+			// Quadratic_Width is the fallback: the position and the texture use the width ratio on
+			// both axes, so the image keeps its aspect ratio.
 			ax = Screen.width / bwidth;
 			ay = Screen.width / bwidth;
 		
-			bx = Screen.height / bheight;
+			bx = Screen.width / bwidth;
 			by = Screen.width / bwidth;
 		}
 	}
