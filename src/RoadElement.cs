@@ -31,6 +31,7 @@ public class RoadElement : MonoBehaviour {
 		this.attacher = oattach;
 		
 		isActive = true;
+		mesh.enabled = true;
 	}
 	
 	public void UpdateFromAttach(bool isGameRunning) {

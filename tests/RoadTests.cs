@@ -39,7 +39,7 @@ public class RoadTests {
 	}
 
 	[Fact]
-	public void Deactivate_parks_the_segment_turns_its_mesh_off_and_unlinks_it_from_the_one_ahead () {
+	public void Deactivate_parks_the_segment_turns_its_mesh_off_and_unlinks_it_and_reuse_shows_it_again () {
 		segments[0].Activate(new Vector3(0f , 0f , 0f) , segments[1]);
 		segments[1].Activate(segments[0] , null);
 		segments[1].Deactivate();
@@ -47,5 +47,8 @@ public class RoadTests {
 		Assert.Null(segments[1].attached);
 		Assert.False(segments[1].isActive || segments[1].mesh.enabled);
 		Assert.Equal(new Vector3(-150f , 0f , 0f) , segments[1].transform.position);
+
+		segments[1].Activate(segments[0] , null);
+		Assert.True(segments[1].isActive && segments[1].mesh.enabled);
 	}
 }
