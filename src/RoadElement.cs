@@ -17,18 +17,18 @@ public class RoadElement : MonoBehaviour {
 	/// <summary>
 	/// Head placement: clears attached so UpdateSelf drives this segment directly.
 	/// </summary>
-	public void Activate(Vector3 position , RoadElement oattach) {
+	public void Activate(Vector3 position , RoadElement attacher) {
 		attached = null;
-		this.attacher = oattach;
+		this.attacher = attacher;
 		
 		transform.localPosition = position;
 		isActive = true;
 		mesh.enabled = true;
 	}
 	
-	public void Activate(RoadElement attached , RoadElement oattach) {
+	public void Activate(RoadElement attached , RoadElement attacher) {
 		this.attached = attached;		
-		this.attacher = oattach;
+		this.attacher = attacher;
 		
 		isActive = true;
 		mesh.enabled = true;
