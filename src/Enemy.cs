@@ -47,7 +47,7 @@ public class Enemy : GameElement {
 	    	
 	    	controller.Move(linearVector);
 	    	
-	    	if((LevelManager.Instance.levelmode == LevelManager.LevelMode.SKID) == false) {
+	    	if(LevelManager.Instance.levelmode != LevelManager.LevelMode.SKID) {
 		    	// Only the chosen axis turns, at 100 * wheelAcceleration degrees per second, so 10
 		    	// gives 1000 degrees per second.
 		    	wheelSpeed = new Vector3(wheelDirection == WheelRotator.X ? 100f * wheelAcceleration * Time.deltaTime : 0f , wheelDirection == WheelRotator.Y ? 100f * wheelAcceleration * Time.deltaTime : 0f , wheelDirection == WheelRotator.Z ? 100f * wheelAcceleration * Time.deltaTime : 0f);
