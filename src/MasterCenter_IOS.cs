@@ -34,10 +34,10 @@ public class MasterCenter_IOS : MonoBehaviour {
 		}
 		DontDestroyOnLoad(this.gameObject);
 		master = this;
-		Inializate();
+		Initialize();
 	}
 
-	private void Inializate() {
+	private void Initialize() {
 		// Init is static, so the SDK setup runs once per process even if a new master is created
 		// later.
 		if(!Init) {
@@ -76,7 +76,7 @@ public class MasterCenter_IOS : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// revmob is only assigned by Inializate, so this needs that setup to have run first.
+	/// revmob is only assigned by Initialize, so this needs that setup to have run first.
 	/// </summary>
 	public void OpenAdlink () {
 		revmob.OpenAdLink ();
